@@ -101,4 +101,11 @@ public class DeviceDatabase
 
 		new DeviceData("nubia Z9 Max", "NX510J", 1628, 20295),
 	};
+
+	/// <summary>
+	/// The first row, in list order, whose FactoryName stands in the model string, else null.
+	/// </summary>
+	public static DeviceData GetDeviceData(string deviceModel) {
+		return devices.Find(d => deviceModel.Contains(d.FactoryName));
+	}
 }

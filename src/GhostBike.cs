@@ -37,8 +37,8 @@ public class GhostBike : MonoBehaviour{
 
 
 	void Update () {
-		// UpdatePosition reads currentBpsIndex+1 and up to bpsCount-3, so playback stops once
-		// fewer than two samples remain ahead; with under five samples it never moves.
+		// UpdatePosition reads up to currentBpsIndex+1, so playback stops at the last sample; with
+		// under five samples it never moves.
 		if(currentBpsIndex > bpsCount-2){
 			return;
 		}
@@ -66,9 +66,8 @@ public class GhostBike : MonoBehaviour{
 
 		Vector2 pos  = ghostData.bps[currentBpsIndex].pos;
 		Vector2 post = ghostData.bps[currentBpsIndex+1].pos;
-		// The look-ahead index is capped at bpsCount-3, so near the end it can fall behind post
-		// and bend the outgoing tangent.
-		Vector2 postPost = ghostData.bps[Mathf.Min(currentBpsIndex+2,bpsCount-3)].pos;
+		// The look-ahead index is capped at the last sample.
+		Vector2 postPost = ghostData.bps[Mathf.Min(currentBpsIndex+2,bpsCount-1)].pos;
 
 		fullElapsedTime+=Time.deltaTime;
 		// Over the first 10 seconds every point eases in from x = 5 and y + 5; at 4 s x is 40% of

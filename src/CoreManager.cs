@@ -1,0 +1,9 @@
+public class CoreManager
+{
+	public enum eNotificationRepeatInterval
+	{
+		None,
+		Day,
+		Week
+	}
+}
