@@ -251,8 +251,12 @@ namespace UnityEngine
 	{
 		public static Camera main {
 			get {
-				GameObject g = GameObject.scene.Find(o => o.activeSelf && o.GetComponent<Camera>() != null);
-				return g == null ? null : g.GetComponent<Camera>();
+				foreach (GameObject g in GameObject.scene) {
+					Camera c = g.GetComponent<Camera>();
+					if (g.activeSelf && c != null)
+						return c;
+				}
+				return null;
 			}
 		}
 	}
