@@ -17,6 +17,7 @@ public class AdAdapterVungle : IADAdapter
 		initied = true;
 		Vungle.init(PlatformData.VungleAppId, PlatformData.VungleAppId, string.Empty);
 		Vungle.onAdFinishedEvent += (AdFinishedEventArgs arg) => {
+			AudioListener.volume = originalVolume;
 			if (arg.IsCompletedView)
 			{
 				OnVirtualCurrencyEarned(1);
@@ -82,6 +83,7 @@ public class AdAdapterVungle : IADAdapter
 	{
 		if (Vungle.isAdvertAvailable())
 		{
+			originalVolume = AudioListener.volume;
 			Vungle.playAd(false, "user-tag", 6);
 			return true;
 		}

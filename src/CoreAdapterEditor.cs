@@ -16,7 +16,7 @@ public class CoreAdapterEditor : ICoreAdapter
 				string s = PlayerPrefs.GetString ("LastRate", "no");
 				if (s != "no") {
 						DateTime d = DateTime.Parse (s);
-            if ((DateTime.Now - d).Minutes < (int)(hoursBetweenPrompts * 60))
+            if ((DateTime.Now - d).TotalMinutes < (int)(hoursBetweenPrompts * 60))
                 return;
         }
 	}

@@ -32,7 +32,9 @@ public class PluginTests : SceneTest
 		int reward = 0, finished = 0;
 		PluginManager.adAdapter.OnVirtualCurrencyEarnedEvent += amount => reward += amount;
 		PluginManager.adAdapter.OnVideoAdFinishedEvent += () => finished++;
+		AudioListener.volume = 0.8f;
 		Assert.True(PluginManager.adAdapter.ShowVideoAd());
+		Assert.Equal(0.8f, AudioListener.volume);
 		Assert.Equal(1, reward);
 		Assert.Equal(1, finished);
 		Assert.Equal(eAdNetwork.Vungle, PluginManager.adAdapter.adNetwork);
@@ -44,8 +46,10 @@ public class PluginTests : SceneTest
 		StartPlugins();
 		int finished = 0;
 		PluginManager.adAdapter.OnVideoAdFinishedEvent += () => finished++;
+		AudioListener.volume = 0.8f;
 		Assert.True(PluginManager.adAdapter.ShowFullscreenAd("menu"));
 		Assert.Equal(1, finished);
+		Assert.Equal(0.8f, AudioListener.volume);
 	}
 
 	[Fact]
