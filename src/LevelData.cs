@@ -163,13 +163,9 @@ public class LevelData {
 		RenderSettings.ambientSkyColor = AmbientColor;
 
 		//SkyBox
-		Material skybox;
-
 		// Resources.Load gives null for an unknown or empty name, which then leaves the scene
 		// without a skybox.
-		skybox = Resources.Load<Material> (User.Shadows ? SkyboxName2 : SkyboxName);
-
-		RenderSettings.skybox = skybox;
+		RenderSettings.skybox = Resources.Load<Material> (User.Shadows ? SkyboxName2 : SkyboxName);
 
 		// Lens Flares
 		var lf = GameObject.Find ("LensFlares");
